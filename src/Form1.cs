@@ -531,7 +531,6 @@ namespace BradaBex
             (e).HasMorePages = false;
 
             // Only the data is printed; the paper frame drawn on screen is not.
-            g.Dispose();
         }
 
         /// <summary>
