@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -118,6 +119,23 @@ namespace BradaBex.Tests
                 foreach (double x in new[] { l.P1, l.P3 }) Assert.InRange(x * GlobalVar.Sc, -GlobalVar.PA_x / 2, GlobalVar.PA_x / 2);
                 foreach (double y in new[] { l.P2, l.P4 }) Assert.InRange(y * GlobalVar.Sc, -GlobalVar.PA_y / 2, GlobalVar.PA_y / 2);
             }
+        }
+
+        /// <summary>
+        /// The smallest rectangle holding every pixel that is neither blank nor white.
+        /// </summary>
+        public static Rectangle Ink(Bitmap bmp)
+        {
+            int x1 = bmp.Width, y1 = bmp.Height, x2 = -1, y2 = -1;
+            for (int y = 0; y < bmp.Height; y++)
+                for (int x = 0; x < bmp.Width; x++)
+                {
+                    Color c = bmp.GetPixel(x, y);
+                    if (c.A == 0 || c.ToArgb() == Color.White.ToArgb()) continue;
+                    x1 = Math.Min(x1, x); y1 = Math.Min(y1, y);
+                    x2 = Math.Max(x2, x); y2 = Math.Max(y2, y);
+                }
+            return Rectangle.FromLTRB(x1, y1, x2, y2);
         }
 
         /// <summary>

@@ -121,18 +121,9 @@ namespace BradaBex.Tests
             {
                 using (Graphics g = Graphics.FromImage(bmp))
                 {
-                    Graph.G_cls(g, 0, 0, GlobalVar.Sc_x, GlobalVar.Sc_y);
                     Graph.GL_ALLDATA(g);
                 }
-                int x1 = bmp.Width, y1 = bmp.Height, x2 = -1, y2 = -1;
-                for (int y = 0; y < bmp.Height; y++)
-                    for (int x = 0; x < bmp.Width; x++)
-                    {
-                        if (bmp.GetPixel(x, y).ToArgb() == Color.White.ToArgb()) continue;
-                        x1 = Math.Min(x1, x); y1 = Math.Min(y1, y);
-                        x2 = Math.Max(x2, x); y2 = Math.Max(y2, y);
-                    }
-                return Rectangle.FromLTRB(x1, y1, x2, y2);
+                return Ink(bmp);
             }
         }
 
