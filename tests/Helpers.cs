@@ -25,6 +25,7 @@ namespace BradaBex.Tests
             GlobalVar.Sc = 0.1;
             GlobalVar.PA_x = 210;
             GlobalVar.PA_y = 297;
+            typeof(Form2).GetField("lastValues", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             Form1 form = new Form1();
             form.Show();
             Application.DoEvents();
