@@ -32,13 +32,20 @@ namespace BradaBex.Tests
         /// </summary>
         static List<double> RafterCentres(List<LineData> lines, double si)
         {
-            var vertical = lines.Where(l => l.Lay == 1 && l.P1 == l.P3).ToList();
-            LineData centre = vertical.OrderByDescending(l => Math.Abs(l.P2 - l.P4)).First();
+            var vertical = Verticals(lines);
+            double centre = CentreLine(lines);
             // They all start at one height below the elevation.
             double foot = vertical.GroupBy(l => Math.Round(Math.Min(l.P2, l.P4), 6)).OrderByDescending(g => g.Count()).First().Key;
             return vertical.Where(l => Math.Round(Math.Min(l.P2, l.P4), 6) == foot)
-                .Select(l => (l.P1 - centre.P1) / si).ToList();
+                .Select(l => (l.P1 - centre) / si).ToList();
         }
+
+        static List<LineData> Verticals(List<LineData> lines) => lines.Where(l => l.Lay == 1 && l.P1 == l.P3).ToList();
+
+        /// <summary>
+        /// x of the plan's centre line, the longest vertical centre line.
+        /// </summary>
+        static double CentreLine(List<LineData> lines) => Verticals(lines).OrderByDescending(l => Math.Abs(l.P2 - l.P4)).First().P1;
 
         [Theory]
         [InlineData(1)]
@@ -65,7 +72,7 @@ namespace BradaBex.Tests
             List<LineData> lines = Build(noki);
 
             Assert.All(lines, l => Assert.DoesNotContain(new[] { l.P1, l.P2, l.P3, l.P4 }, double.IsNaN));
-            double centre = lines.Where(l => l.Lay == 1 && l.P1 == l.P3).OrderByDescending(l => Math.Abs(l.P2 - l.P4)).First().P1;
+            double centre = CentreLine(lines);
             Assert.Contains(lines, l => l.Lay == 0 && l.P2 == l.P4 && Math.Abs(l.P3 - centre - 1.5 * 150) < 1e-6);
         }
     }
