@@ -27,7 +27,7 @@ namespace BradaBex
         {
             if (Lines.lines == null) return;
 
-            Color[] col = { Color.Black, Color.Red, Color.Blue, Color.Green };
+            Color[] col = { Color.Black, Color.Red, Color.Blue };
             DashStyle[] dash = { DashStyle.Solid, DashStyle.DashDot, DashStyle.Dash };
             Pen[] pens = new Pen[Layers.layers.Count];
             for (int i = 0; i < pens.Length; i++)
