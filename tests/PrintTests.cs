@@ -21,6 +21,7 @@ namespace BradaBex.Tests
             // An A4 page at 300 dpi, the printer that stubs/gdi32.c answers for, handed to
             // pd_PrintPage as a PrintDocument hands it its page.
             Bitmap page = new Bitmap(2480, 3508);
+            page.SetResolution(300, 300);
             using (Graphics g = Graphics.FromImage(page))
                 Raise(form, "pd_PrintPage", null, new PrintPageEventArgs(g, Rectangle.Empty, Rectangle.Empty, null));
 
