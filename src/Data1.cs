@@ -638,8 +638,8 @@ namespace BradaBex
             x5 = -2 * b桁幅 - SoriL; y5 = 1000; x6 = -2 * b桁幅 - SoriL; y6 = -1000;
             for (int i = nEnd; i >= 1; i--)
             {
-                x1 = p2x[i]; y1 = p2y[i] / jiMCos;
-                x2 = p2x[i - 1]; y2 = p2y[i - 1] / jiMCos;
+                x1 = p2x[i]; y1 = p2y[i];
+                x2 = p2x[i - 1]; y2 = p2y[i - 1];
                 xc = -2 * b桁幅 - SoriL;
                 yc = (y2 - y1) / (x2 - x1) * (xc - x1) + y1;
                 qk = i;

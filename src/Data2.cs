@@ -1003,8 +1003,8 @@ namespace BradaBex
             x5 = -2 * b桁幅 - SoriL; y5 = 1000; x6 = -2 * b桁幅 - SoriL; y6 = -1000;
             for (int i = nEnd; i >= 1; i--)
             {
-                x1 = p2x[i]; y1 = p2y[i] / eg / jiMCos;
-                x2 = p2x[i - 1]; y2 = p2y[i - 1] / eg / jiMCos;
+                x1 = p2x[i]; y1 = p2y[i] / eg;
+                x2 = p2x[i - 1]; y2 = p2y[i - 1] / eg;
                 xc = -2 * b桁幅 - SoriL;
                 // The crossing is computed directly from the segment's slope because the other
                 // line is vertical. Intersect would divide by an infinite slope.

@@ -66,6 +66,22 @@ namespace BradaBex.Tests
         [Theory]
         [InlineData(1)]
         [InlineData(2)]
+        public void TheProfileAtTheBeamEndsOnItsCurve(int noki)
+        {
+            Sample(0, 10);
+            List<LineData> lines = Build(noki);
+
+            // The last curve segment and the closing segment that meets it at the same point.
+            int i = Enumerable.Range(0, lines.Count - 1).Last(k => lines[k].Lay == 0 && lines[k + 1].Lay == 0
+                && lines[k].P3 == lines[k + 1].P3 && lines[k].P4 == lines[k + 1].P4);
+            LineData curve = lines[i], closing = lines[i + 1];
+            double Angle(double dx, double dy) => Math.Atan2(dy, dx) * 180 / Math.PI;
+            Assert.Equal(Angle(curve.P3 - curve.P1, curve.P4 - curve.P2), Angle(closing.P1 - closing.P3, closing.P2 - closing.P4), 0.5);
+        }
+
+        [Theory]
+        [InlineData(1)]
+        [InlineData(2)]
         public void WithoutSorimotoOneBayIsDrawnPastTheLastDivision(int noki)
         {
             Sample(0, 0);
