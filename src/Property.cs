@@ -122,9 +122,15 @@ namespace BradaBex
                     // Controls with no saved entry keep their current value rather than being
                     // reset.
                     if (!l.Any()) continue;
-                    // An index or value outside the control's current range makes the setter
-                    // throw, stopping the rest of the restore.
-                    getSet[c.GetType()].SetValue(c, l.First().Value);
+                    try
+                    {
+                        getSet[c.GetType()].SetValue(c, l.First().Value);
+                    }
+                    catch (System.ArgumentException)
+                    {
+                        // An index or value outside the control's current range leaves that
+                        // control as it is; the rest are still restored.
+                    }
                 }
             }
         }

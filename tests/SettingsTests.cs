@@ -29,6 +29,26 @@ namespace BradaBex.Tests
             Assert.True(Find<RadioButton>(again, "radioButton1").Checked);
         }
 
+        [Fact]
+        public void AValueOutsideAControlsRangeLeavesItAndTheRestAreRestored()
+        {
+            Panel panel = new Panel();
+            ComboBox combo = new ComboBox { Name = "combo" };
+            combo.Items.AddRange(new object[] { "a", "b", "c" });
+            combo.SelectedIndex = 2;
+            CheckBox check = new CheckBox { Name = "check", Checked = true };
+            panel.Controls.AddRange(new Control[] { combo, check });
+            Property[] saved = ControlProperty.Get(panel.Controls);
+
+            combo.Items.RemoveAt(2);
+            combo.SelectedIndex = 1;
+            check.Checked = false;
+            ControlProperty.Set(panel.Controls, saved);
+
+            Assert.Equal(1, combo.SelectedIndex);
+            Assert.True(check.Checked);
+        }
+
         [Theory]
         [InlineData("Si", "", "支（垂木の間隔）")]
         [InlineData("Sorimoto", "2.5", "反り元（支数）")]
