@@ -237,13 +237,11 @@ namespace BradaBex
         /// </summary>
         private void Form1_KeyDown(object sender, KeyEventArgs e)
         {
-            // Every key is marked handled, not only Home.
-            e.Handled = true;
-
-
-            // Home refits the paper to the panel, as on first display.
+            // Home refits the paper to the panel, as on first display. Only Home is marked
+            // handled; other keys still reach the focused control.
             if ((e.KeyCode == Keys.Home))
             {
+                e.Handled = true;
                 GlobalVar.Sc_x = panel1.Width;
                 GlobalVar.Sc_y = panel1.Height;
 
