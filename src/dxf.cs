@@ -14,6 +14,7 @@ namespace BradaBex {
                 System.Text.Encoding.GetEncoding("Shift_JIS"));
 
             //標準出力を書き込んだファイルに変更する
+            TextWriter stdout = Console.Out;
             Console.SetOut(sw);
 
             Console.WriteLine("  0");
@@ -529,7 +530,7 @@ namespace BradaBex {
             double c1 = 1.0;
             // s is set only when Lay is 0, 1 or 2. For any other Lay it keeps the value from the
             // previous line, or this starting value on the first line.
-            string s = "実線 ";
+            string s = "実線";
 
             for (int i = 0; i < Lines.lines.Count; i++)
             {
@@ -567,6 +568,7 @@ namespace BradaBex {
             // Disposing the writer flushes its buffer and closes the file. Pairs written but not
             // yet flushed reach the file only here.
             sw.Dispose();
+            Console.SetOut(stdout);
 
         }
     }
