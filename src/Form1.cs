@@ -469,7 +469,7 @@ namespace BradaBex
             pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
 
             // Printing runs only when the dialog returns OK.
-            OTZPrintDialog dlg = new OTZPrintDialog();
+            PrintDialog dlg = new PrintDialog();
             dlg.Document = pd;
 
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
