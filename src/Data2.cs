@@ -32,10 +32,10 @@ namespace BradaBex
             double b隅木反り = Form2.Sunpou.Kiamari;
             double b垂木幅 = Form2.Sunpou.Taruki_W;
             double b垂木成 = Form2.Sunpou.Taruki_H;
-            double b木負幅 = Form2.Sunpou.Kayaoi_W;
-            double b木負成 = Form2.Sunpou.Kayaoi_H;
-            double c木舞幅 = Form2.Sunpou.Kioi_W;
-            double c木舞成 = Form2.Sunpou.Kioi_H;
+            double b茅負幅 = Form2.Sunpou.Kayaoi_W;
+            double b茅負成 = Form2.Sunpou.Kayaoi_H;
+            double c木負幅 = Form2.Sunpou.Kioi_W;
+            double c木負成 = Form2.Sunpou.Kioi_H;
             double c反り高 = Form2.Sunpou.Sori_H;
             double Tawami = Form2.Sunpou.Tawami;
             int Sorimoto = Form2.Sunpou.Sorimoto;
@@ -219,7 +219,7 @@ namespace BradaBex
             for (int i = 0; i <= nEnd; i++)
             {
                 xc = -Average_d + i * Si / 4;
-                yc = Sori(xc, b木負成, Sorimasi);
+                yc = Sori(xc, b茅負成, Sorimasi);
                 p3x.Add(xc);
                 p3y.Add(yc);
             }
@@ -227,8 +227,8 @@ namespace BradaBex
             {
                 LineData2.Add(new LineData(0, 0, p3x[i], p3y[i], p3x[i + 1], p3y[i + 1], 0, 0));
             }
-            // Joins the curve's last point to (0, b木負成), the start of this curve's base line.
-            LineData2.Add(new LineData(0, 0, p3x[p3x.Count - 1], p3y[p3x.Count - 1], 0, b木負成, 0, 0));
+            // Joins the curve's last point to (0, b茅負成), the start of this curve's base line.
+            LineData2.Add(new LineData(0, 0, p3x[p3x.Count - 1], p3y[p3x.Count - 1], 0, b茅負成, 0, 0));
 
             double x88 = p1x[0];//垂木
             double y88 = p1y[0];
@@ -238,7 +238,7 @@ namespace BradaBex
             // A steep line from the first rafter point, leaning back by henMSin per 1000 of rise.
             // CrossCurve finds where it meets the upper curve.
             x5 = x88; y5 = y88; x6 = x88 - 1000 * henMSin; y6 = y88 + 1000;
-            CrossCurve(0, 20, 1, b木負成, Sorimasi);
+            CrossCurve(0, 20, 1, b茅負成, Sorimasi);
             double x4 = xc, y4 = yc;
             LineData2.Add(new LineData(0, 0, x88, y88, x4, y4, 0, 0));
             LineData2.Add(new LineData(0, 0, x81, y81, x4, y4, 0, 0));
@@ -257,7 +257,7 @@ namespace BradaBex
             LineData2.Add(new LineData(0, 2, x82, y82, x83, y83, 0, 0));
 
             x5 = x82; y5 = y82; x6 = x82 - 1000 * henMSin; y6 = y82 + 1000;
-            CrossCurve(0, 6, -1, b木負成, Sorimasi);
+            CrossCurve(0, 6, -1, b茅負成, Sorimasi);
             double x84 = xc, y84 = yc;
             LineData2.Add(new LineData(0, 0, x83, y83, x84, y84, 0, 0));
             LineData2.Add(new LineData(0, 0, x88, y88, x83, y83, 0, 0));
@@ -273,23 +273,23 @@ namespace BradaBex
                 LineData2.Add(new LineData(0, 0, p1x[i], p1y[i] - b垂木成, p2x[i], p2y[i] - b垂木成, 0, 0));
             }
 
-            x5 = xp3 + b木負幅 * henMCos; y5 = 0; x6 = x5 - 1000 * henMSin; y6 = y5 + 1000;
+            x5 = xp3 + b茅負幅 * henMCos; y5 = 0; x6 = x5 - 1000 * henMSin; y6 = y5 + 1000;
             // Starting at -4 lets the search cover one division beyond the curve's start. The four
             // results are used only later, in the hip development.
             CrossCurve(-4, 20, -1, 0, 1);
             double yS1 = yc;
-            CrossCurve(-4, 20, -1, b木負成, Sorimasi);
+            CrossCurve(-4, 20, -1, b茅負成, Sorimasi);
             double ySc2 = yc;
-            x5 = x82 + b木負幅 * henMCos; y5 = 0; x6 = x5 - 1000 * henMSin; y6 = y5 + 1000;
+            x5 = x82 + b茅負幅 * henMCos; y5 = 0; x6 = x5 - 1000 * henMSin; y6 = y5 + 1000;
             CrossCurve(-4, 20, -1, 0, 1);
             double ySc3 = yc;
-            CrossCurve(-4, 20, -1, b木負成, Sorimasi);
+            CrossCurve(-4, 20, -1, b茅負成, Sorimasi);
             double yS4 = yc;
 
             AddMark();
 
             //------
-            double xoffset = SoriL, yoffset = -Temp_d - c反り高 * Sorimasi - b木負成 - 500;
+            double xoffset = SoriL, yoffset = -Temp_d - c反り高 * Sorimasi - b茅負成 - 500;
 
             // Captures the block end, so only the lines above are shifted here and the next block
             // starts at b_c.
@@ -323,11 +323,11 @@ namespace BradaBex
                 }
             }
 
-            double xA0 = p1x[k0], yA0 = p1y[k0] / eg + c木舞成 - b垂木成;
-            double xB0 = p2x[k0], yB0 = p2y[k0] / eg + c木舞成 - b垂木成;
+            double xA0 = p1x[k0], yA0 = p1y[k0] / eg + c木負成 - b垂木成;
+            double xB0 = p2x[k0], yB0 = p2y[k0] / eg + c木負成 - b垂木成;
             double xMid = (xA0 + xB0) / 2, yMid = (yA0 + yB0) / 2;
-            double xTop = p1x[k0], yTop = p1y[k0] / eg + c木舞成;
-            double xBot = p1x[k0], yBot = p1y[k0] / eg + c木舞成 - b垂木成;
+            double xTop = p1x[k0], yTop = p1y[k0] / eg + c木負成;
+            double xBot = p1x[k0], yBot = p1y[k0] / eg + c木負成 - b垂木成;
             LineData2.Add(new LineData(0, 0, xTop, yTop, xBot, yBot, 0, 0));
             LineData2.Add(new LineData(0, 0, xBot, yBot, xMid, yMid, 0, 0));
 
@@ -335,10 +335,10 @@ namespace BradaBex
             // half-width line.
             for (int i = (a兼割 + 1) * 4; i <= nEnd; i += 4)
             {
-                double tya = p1y[i] / eg + c木舞成;
-                double tyb = p2y[i] / eg + c木舞成;
-                double tyc = p1y[i] / eg + c木舞成 - b垂木成;
-                double tyd = p2y[i] / eg + c木舞成 - b垂木成;
+                double tya = p1y[i] / eg + c木負成;
+                double tyb = p2y[i] / eg + c木負成;
+                double tyc = p1y[i] / eg + c木負成 - b垂木成;
+                double tyd = p2y[i] / eg + c木負成 - b垂木成;
                 LineData2.Add(new LineData(0, 0, p1x[i], tya, p1x[i], tyc, 0, 0));
                 LineData2.Add(new LineData(0, 0, p2x[i], tyb, p2x[i], tyd, 0, 0));
                 LineData2.Add(new LineData(0, 0, p1x[i], tyc, p2x[i], tyd, 0, 0));
@@ -361,7 +361,7 @@ namespace BradaBex
             LineData2.Add(new LineData(0, 2, xE, yE, xG, yG, 0, 0));
 
             x5 = xMid; y5 = yMid; x6 = xMid - 1000 * jiMSin; y6 = yMid + 1000;
-            CrossP1(k0, 1, -1, c木舞成);
+            CrossP1(k0, 1, -1, c木負成);
             double yT0 = yc;
 
             for (int i = k0; i <= nEnd - 1; i++)
@@ -372,21 +372,21 @@ namespace BradaBex
             LineData2.Add(new LineData(0, 0, p1x[k0], p1y[k0] / eg, xE, yE, 0, 0));
             for (int i = k0; i <= nEnd - 1; i += 4)
             {
-                LineData2.Add(new LineData(0, 0, p1x[i], p1y[i] / eg + c木舞成, p2x[i + 4], p2y[i + 4] / eg + c木舞成, 0, 0));
+                LineData2.Add(new LineData(0, 0, p1x[i], p1y[i] / eg + c木負成, p2x[i + 4], p2y[i + 4] / eg + c木負成, 0, 0));
             }
             if (a寄 == 0)
             {
                 // Only case 0 closes this curve to the centre line. In case 1 the last rafter sits
                 // on the line and no closing segment is drawn.
-                LineData2.Add(new LineData(0, 0, p1x[p2x.Count - 1], p1y[p2x.Count - 1] / eg + c木舞成, 0, c木舞成, 0, 0));
+                LineData2.Add(new LineData(0, 0, p1x[p2x.Count - 1], p1y[p2x.Count - 1] / eg + c木負成, 0, c木負成, 0, 0));
             }
 
-            double xKi = xG + c木舞幅 * jiMCos, yKi = 0;
+            double xKi = xG + c木負幅 * jiMCos, yKi = 0;
             x5 = xKi; y5 = yKi; x6 = xKi - 1000 * jiMSin; y6 = yKi + 1000;
             CrossP1((a兼割 + 1) * 4, 1, -1, 0);
             double yKi1 = yc;
             x5 = xKi; y5 = yKi; x6 = xKi - 1000 * jiMSin; y6 = yKi + 1000;
-            CrossP1((a兼割 + 1) * 4, 1, -1, c木舞成);
+            CrossP1((a兼割 + 1) * 4, 1, -1, c木負成);
             double yKi2 = yc;
 
             AddMark();
@@ -466,21 +466,21 @@ namespace BradaBex
 
             for (int i = 1; i <= nEnd - 1; i++)
             {
-                LineData2.Add(new LineData(0, 0, p1x[i] + SoriL, -p1y[i] * henMSin - Temp_d + b木負幅 * henMCos, p1x[i + 1] + SoriL, -p1y[i + 1] * henMSin - Temp_d + b木負幅 * henMCos, 0, 0));
+                LineData2.Add(new LineData(0, 0, p1x[i] + SoriL, -p1y[i] * henMSin - Temp_d + b茅負幅 * henMCos, p1x[i + 1] + SoriL, -p1y[i + 1] * henMSin - Temp_d + b茅負幅 * henMCos, 0, 0));
             }
             if (a寄 == 0)
             {
-                LineData2.Add(new LineData(0, 0, p1x[p1x.Count - 1] + SoriL, -p1y[p1y.Count - 1] * henMSin - Temp_d + b木負幅 * henMCos, SoriL, -Temp_d + b木負幅 * henMCos, 0, 0));
+                LineData2.Add(new LineData(0, 0, p1x[p1x.Count - 1] + SoriL, -p1y[p1y.Count - 1] * henMSin - Temp_d + b茅負幅 * henMCos, SoriL, -Temp_d + b茅負幅 * henMCos, 0, 0));
             }
             if (a寄 == 1)
             {
-                LineData2.Add(new LineData(0, 0, p1x[p1x.Count - 1] + SoriL, -p1y[p1y.Count - 1] * henMSin - Temp_d + b木負幅 * henMCos, SoriL + 0.5 * Si, -Temp_d + b木負幅 * henMCos, 0, 0));
+                LineData2.Add(new LineData(0, 0, p1x[p1x.Count - 1] + SoriL, -p1y[p1y.Count - 1] * henMSin - Temp_d + b茅負幅 * henMCos, SoriL + 0.5 * Si, -Temp_d + b茅負幅 * henMCos, 0, 0));
             }
 
-            double xM1 = p1x[1] + SoriL, yM1 = -p1y[1] * henMSin - Temp_d + b木負幅 * henMCos;
+            double xM1 = p1x[1] + SoriL, yM1 = -p1y[1] * henMSin - Temp_d + b茅負幅 * henMCos;
             x5 = xq1; y5 = yq1; x6 = xq2; y6 = yq2;
-            x1 = p1x[0] + SoriL; y1 = -p1y[0] * henMSin - Temp_d + b木負幅 * henMCos;
-            x2 = p1x[1] + SoriL; y2 = -p1y[1] * henMSin - Temp_d + b木負幅 * henMCos;
+            x1 = p1x[0] + SoriL; y1 = -p1y[0] * henMSin - Temp_d + b茅負幅 * henMCos;
+            x2 = p1x[1] + SoriL; y2 = -p1y[1] * henMSin - Temp_d + b茅負幅 * henMCos;
             Intersect();
             double xM2 = xc, yM2 = yc;
             LineData2.Add(new LineData(0, 0, xM1, yM1, xM2, yM2, 0, 0));
@@ -520,20 +520,20 @@ namespace BradaBex
 
             for (int i = k0 + 4; i < nEnd; i++)
             {
-                LineData2.Add(new LineData(0, 0, p1x[i] + SoriL, -p1y[i] / eg * jiMSin - hv + c木舞幅 * jiMCos, p1x[i + 1] + SoriL, -p1y[i + 1] / eg * jiMSin - hv + c木舞幅 * jiMCos, 0, 0));
+                LineData2.Add(new LineData(0, 0, p1x[i] + SoriL, -p1y[i] / eg * jiMSin - hv + c木負幅 * jiMCos, p1x[i + 1] + SoriL, -p1y[i + 1] / eg * jiMSin - hv + c木負幅 * jiMCos, 0, 0));
             }
             if (a寄 == 0)
             {
-                LineData2.Add(new LineData(0, 0, p1x[p1x.Count - 1] + SoriL, -p1y[p1y.Count - 1] / eg * jiMSin - hv + c木舞幅 * jiMCos, SoriL, -hv + c木舞幅 * jiMCos, 0, 0));
+                LineData2.Add(new LineData(0, 0, p1x[p1x.Count - 1] + SoriL, -p1y[p1y.Count - 1] / eg * jiMSin - hv + c木負幅 * jiMCos, SoriL, -hv + c木負幅 * jiMCos, 0, 0));
             }
             if (a寄 == 1)
             {
-                LineData2.Add(new LineData(0, 0, p1x[p1x.Count - 1] + SoriL, -p1y[p1y.Count - 1] / eg * jiMSin - hv + c木舞幅 * jiMCos, SoriL + 0.5 * Si, -hv + c木舞幅 * jiMCos, 0, 0));
+                LineData2.Add(new LineData(0, 0, p1x[p1x.Count - 1] + SoriL, -p1y[p1y.Count - 1] / eg * jiMSin - hv + c木負幅 * jiMCos, SoriL + 0.5 * Si, -hv + c木負幅 * jiMCos, 0, 0));
             }
 
             x5 = xN2; y5 = yN2; x6 = xN4; y6 = yN4;
-            x1 = p1x[k0 + 4] + SoriL; y1 = -p1y[k0 + 4] / eg * jiMSin - hv + c木舞幅 * jiMCos;
-            x2 = p1x[k0] + SoriL; y2 = -p1y[k0] / eg * jiMSin - hv + c木舞幅 * jiMCos;
+            x1 = p1x[k0 + 4] + SoriL; y1 = -p1y[k0 + 4] / eg * jiMSin - hv + c木負幅 * jiMCos;
+            x2 = p1x[k0] + SoriL; y2 = -p1y[k0] / eg * jiMSin - hv + c木負幅 * jiMCos;
             Intersect();
             LineData2.Add(new LineData(0, 0, x1, y1, xc, yc, 0, 0));
 
@@ -593,9 +593,9 @@ namespace BradaBex
             if (Sorimoto == 0)
             {
                 LineData2.Add(new LineData(0, 0, xJ, yJ, Si + 0.5 * Si, -Temp_d, 0, 0));
-                LineData2.Add(new LineData(0, 0, 0, -Temp_d + b木負幅 * henMCos, Si + 0.5 * Si, -Temp_d + b木負幅 * henMCos, 0, 0));
+                LineData2.Add(new LineData(0, 0, 0, -Temp_d + b茅負幅 * henMCos, Si + 0.5 * Si, -Temp_d + b茅負幅 * henMCos, 0, 0));
                 LineData2.Add(new LineData(0, 0, SoriL, -hv, Si + 0.5 * Si, -hv, 0, 0));
-                LineData2.Add(new LineData(0, 0, 0, -hv + c木舞幅 * jiMCos, Si + 0.5 * Si, -hv + c木舞幅 * jiMCos, 0, 0));
+                LineData2.Add(new LineData(0, 0, 0, -hv + c木負幅 * jiMCos, Si + 0.5 * Si, -hv + c木負幅 * jiMCos, 0, 0));
 
                 int kE = (a地割 + a兼割) * 4;
                 double tya = -p1y[kE] * henMSin - b垂木幅 * henMCos - Temp_d;
@@ -616,8 +616,8 @@ namespace BradaBex
             LineData2.Add(new LineData(0, 0, xj0 + b桁成, -b桁幅 / 2, xj0 + b桁幅 / 2 * Ji_m, -b桁幅 / 2, 0, 0));
 
             double xT = hv * Ji_m, yT = -hv;
-            double xT1 = xT - c木舞成 * jiMCos, yT1 = yT - c木舞成 * jiMSin;
-            double xT2 = xT - c木舞幅 * jiMSin, yT2 = yT + c木舞幅 * jiMCos;
+            double xT1 = xT - c木負成 * jiMCos, yT1 = yT - c木負成 * jiMSin;
+            double xT2 = xT - c木負幅 * jiMSin, yT2 = yT + c木負幅 * jiMCos;
             LineData2.Add(new LineData(0, 0, xT, yT, xT1, yT1, 0, 0));
             LineData2.Add(new LineData(0, 0, xT, yT, xT2, yT2, 0, 0));
 
@@ -631,9 +631,9 @@ namespace BradaBex
 
             // Moves along the Hen slope from xT1 down to y = -Temp_d.
             double xH = xT1 + (Temp_d + yT1) * Hen_m, yH = -Temp_d;
-            double xH1 = xH - b木負成 * henMCos, yH1 = yH - b木負成 * henMSin;
-            double xH2 = xH - b木負成 * henMCos - b木負幅 * henMSin, yH2 = yH - b木負成 * henMSin + b木負幅 * henMCos;
-            double xH3 = xH - b木負幅 * henMSin, yH3 = yH + b木負幅 * henMCos;
+            double xH1 = xH - b茅負成 * henMCos, yH1 = yH - b茅負成 * henMSin;
+            double xH2 = xH - b茅負成 * henMCos - b茅負幅 * henMSin, yH2 = yH - b茅負成 * henMSin + b茅負幅 * henMCos;
+            double xH3 = xH - b茅負幅 * henMSin, yH3 = yH + b茅負幅 * henMCos;
             LineData2.Add(new LineData(0, 0, xH, yH, xH1, yH1, 0, 0));
             LineData2.Add(new LineData(0, 0, xH1, yH1, xH2, yH2, 0, 0));
             LineData2.Add(new LineData(0, 0, xH2, yH2, xH3, yH3, 0, 0));
@@ -739,15 +739,15 @@ namespace BradaBex
             LineData2.Add(new LineData(0, 2, xS3, yS3, xW3, yW3, 0, 0));
             LineData2.Add(new LineData(0, 2, xK1, yK1, xW4, yW4, 0, 0));
 
-            double uV1 = -(yS1 * henMCos + b木負幅 * henMSin), vV1 = -(yS1 * henMCos + b木負幅 * henMSin) * r2 * Hen_m + b木負幅 * r2 / henMCos;
-            double uV2 = -(ySc2 * henMCos + b木負幅 * henMSin), vV2 = -(ySc2 * henMCos + b木負幅 * henMSin) * r2 * Hen_m + b木負幅 * r2 / henMCos;
+            double uV1 = -(yS1 * henMCos + b茅負幅 * henMSin), vV1 = -(yS1 * henMCos + b茅負幅 * henMSin) * r2 * Hen_m + b茅負幅 * r2 / henMCos;
+            double uV2 = -(ySc2 * henMCos + b茅負幅 * henMSin), vV2 = -(ySc2 * henMCos + b茅負幅 * henMSin) * r2 * Hen_m + b茅負幅 * r2 / henMCos;
             double xV1 = RotX(uV1, vV1), yV1 = RotY(uV1, vV1);
             double xV2 = RotX(uV2, vV2), yV2 = RotY(uV2, vV2);
             LineData2.Add(new LineData(0, 0, xV1, yV1, xV2, yV2, 0, 0));
             LineData2.Add(new LineData(0, 0, xW2, yW2, xV2, yV2, 0, 0));
             LineData2.Add(new LineData(0, 0, xW1, yW1, xV1, yV1, 0, 0));
-            double uV3 = -(ySc3 * henMCos + b木負幅 * henMSin), vV3 = -(ySc3 * henMCos + b木負幅 * henMSin) * r2 * Hen_m + b木負幅 * r2 / henMCos - b隅木幅 / 2;
-            double uV4 = -(yS4 * henMCos + b木負幅 * henMSin), vV4 = -(yS4 * henMCos + b木負幅 * henMSin) * r2 * Hen_m + b木負幅 * r2 / henMCos - b隅木幅 / 2;
+            double uV3 = -(ySc3 * henMCos + b茅負幅 * henMSin), vV3 = -(ySc3 * henMCos + b茅負幅 * henMSin) * r2 * Hen_m + b茅負幅 * r2 / henMCos - b隅木幅 / 2;
+            double uV4 = -(yS4 * henMCos + b茅負幅 * henMSin), vV4 = -(yS4 * henMCos + b茅負幅 * henMSin) * r2 * Hen_m + b茅負幅 * r2 / henMCos - b隅木幅 / 2;
             double xV3 = RotX(uV3, vV3), yV3 = RotY(uV3, vV3);
             double xV4 = RotX(uV4, vV4), yV4 = RotY(uV4, vV4);
             LineData2.Add(new LineData(0, 2, xV3, yV3, xV4, yV4, 0, 0));
@@ -808,8 +808,8 @@ namespace BradaBex
             LineData2.Add(new LineData(0, 0, xJ1, yJ1, xJ2, yJ2, 0, 0));
             LineData2.Add(new LineData(0, 2, xJ0, yJ0, xJ1, yJ1, 0, 0));
 
-            double uB1 = -(yKi1 * jiMCos + c木舞幅 * jiMSin) + ke, vB1 = -(yKi1 * jiMCos + c木舞幅 * jiMSin) * r2 * Ji_m + c木舞幅 * r2 / jiMCos + kf;
-            double uB2 = -(yKi2 * jiMCos + c木舞幅 * jiMSin) + ke, vB2 = -(yKi2 * jiMCos + c木舞幅 * jiMSin) * r2 * Ji_m + c木舞幅 * r2 / jiMCos + kf;
+            double uB1 = -(yKi1 * jiMCos + c木負幅 * jiMSin) + ke, vB1 = -(yKi1 * jiMCos + c木負幅 * jiMSin) * r2 * Ji_m + c木負幅 * r2 / jiMCos + kf;
+            double uB2 = -(yKi2 * jiMCos + c木負幅 * jiMSin) + ke, vB2 = -(yKi2 * jiMCos + c木負幅 * jiMSin) * r2 * Ji_m + c木負幅 * r2 / jiMCos + kf;
             double xB1 = RotX(uB1, vB1), yB1 = RotY(uB1, vB1);
             x5 = xB1; y5 = yB1; x6 = RotX(uB2, vB2); y6 = RotY(uB2, vB2);
             // Searches the developed Hen edge for the segment crossed by the line B1 to B2. If
