@@ -103,15 +103,15 @@ namespace BradaBex
         {
 
             // スクロールバーの値を取得
-            double _dArcTemp = (GlobalVar.PA_x / 2 * ((VScrollBar)sender).Value) / 100;
+            double _dOffset = (GlobalVar.PA_x / 2 * ((VScrollBar)sender).Value) / 100;
 
             //座標設定
-            GlobalVar.WD_y1 = -(GlobalVar.Sc_y / 2 / (GlobalVar.MM_dot) - _dArcTemp);
+            GlobalVar.WD_y1 = -(GlobalVar.Sc_y / 2 / (GlobalVar.MM_dot) - _dOffset);
             // The window is rebuilt from the origin-centred view at the current MM_dot, not added
             // to the existing pan, so a click pan on this axis is lost. A positive value moves the
             // window up. The offset uses PA_x as it stands. Example: PA_x 297, Value 50 gives 297
             // / 2 * 50 / 100 = 74.25 mm.
-            GlobalVar.WD_y2 = (GlobalVar.Sc_y / 2 / (GlobalVar.MM_dot) + _dArcTemp);
+            GlobalVar.WD_y2 = (GlobalVar.Sc_y / 2 / (GlobalVar.MM_dot) + _dOffset);
 
 
             // Graphicsオブジェクトを取得
@@ -134,11 +134,11 @@ namespace BradaBex
         private void hScroll(object sender, EventArgs e)
         {
 
-            double _dArcTemp = (GlobalVar.PA_x / 2 * ((HScrollBar)sender).Value) / 100;
+            double _dOffset = (GlobalVar.PA_x / 2 * ((HScrollBar)sender).Value) / 100;
 
             //座標設定
-            GlobalVar.WD_x1 = -(GlobalVar.Sc_x / 2 / (GlobalVar.MM_dot) + _dArcTemp);
-            GlobalVar.WD_x2 = (GlobalVar.Sc_x / 2 / (GlobalVar.MM_dot) - _dArcTemp);
+            GlobalVar.WD_x1 = -(GlobalVar.Sc_x / 2 / (GlobalVar.MM_dot) + _dOffset);
+            GlobalVar.WD_x2 = (GlobalVar.Sc_x / 2 / (GlobalVar.MM_dot) - _dOffset);
 
 
             // Graphicsオブジェクトを取得
@@ -187,35 +187,35 @@ namespace BradaBex
         private void panel1_MouseDown(object sender, MouseEventArgs e)
         {
             //座標調整
-            Point _p2 = panel1.PointToClient(System.Windows.Forms.Cursor.Position);
+            Point _pMouse = panel1.PointToClient(System.Windows.Forms.Cursor.Position);
             // The point comes from the cursor position at handling time, converted to panel
             // coordinates, and not from e.Location.
-            int _iX = _p2.X;
-            int _iY = _p2.Y;
+            int _iX = _pMouse.X;
+            int _iY = _pMouse.Y;
 
             // Current centre of the world window.
-            double _WArcX = (GlobalVar.WD_x1 + GlobalVar.WD_x2) / 2;
-            double _WArcY = (GlobalVar.WD_y1 + GlobalVar.WD_y2) / 2;
+            double _WCenterX = (GlobalVar.WD_x1 + GlobalVar.WD_x2) / 2;
+            double _WCenterY = (GlobalVar.WD_y1 + GlobalVar.WD_y2) / 2;
 
             //ワールド座標から見たマウスクリック座標
-            double _d1 = GlobalVar.WD_x1 + (_iX / GlobalVar.MM_dot);
+            double _WClickX = GlobalVar.WD_x1 + (_iX / GlobalVar.MM_dot);
             // Pixel to world: x counts right from WD_x1, y counts down from WD_y2, so world y
             // grows upward on screen.
-            double _d2 = GlobalVar.WD_y2 - (_iY / GlobalVar.MM_dot);
+            double _WClickY = GlobalVar.WD_y2 - (_iY / GlobalVar.MM_dot);
 
 
             // Offset from the centre to the clicked point. Example: window -189 to 189, MM_dot
             // 2.222, click at x pixel 640: 640 / 2.222 = 288, minus 189 = 99, so the offset is 99.
-            double _v1 = (_d1) - (_WArcX);
-            double _v2 = (_d2) - (_WArcY);
+            double _WMoveX = (_WClickX) - (_WCenterX);
+            double _WMoveY = (_WClickY) - (_WCenterY);
 
             //画面の移動を行う
-            GlobalVar.WD_x1 = GlobalVar.WD_x1 + _v1;
+            GlobalVar.WD_x1 = GlobalVar.WD_x1 + _WMoveX;
             // All four edges move by the same offset, so the width and MM_dot stay the same. In
             // the example the window becomes -90 to 288 and the clicked point is the new centre.
-            GlobalVar.WD_y1 = GlobalVar.WD_y1 + _v2;
-            GlobalVar.WD_x2 = GlobalVar.WD_x2 + _v1;
-            GlobalVar.WD_y2 = GlobalVar.WD_y2 + _v2;
+            GlobalVar.WD_y1 = GlobalVar.WD_y1 + _WMoveY;
+            GlobalVar.WD_x2 = GlobalVar.WD_x2 + _WMoveX;
+            GlobalVar.WD_y2 = GlobalVar.WD_y2 + _WMoveY;
 
             // Graphicsオブジェクトを取得
             Graphics g;
@@ -283,10 +283,10 @@ namespace BradaBex
                 {
 
                     //座標調整
-                    Point _p2 = panel1.PointToClient(System.Windows.Forms.Cursor.Position);
+                    Point _pMouse = panel1.PointToClient(System.Windows.Forms.Cursor.Position);
                     // Outside the panel the wheel does nothing.
-                    int _iX = _p2.X;
-                    int _iY = _p2.Y;
+                    int _iX = _pMouse.X;
+                    int _iY = _pMouse.Y;
 
                     //パネル外なら動作しない
 
@@ -294,15 +294,15 @@ namespace BradaBex
                     {
 
                         //拡大時の中心座標
-                        double _WArcX = GlobalVar.WD_x1 + (_iX / GlobalVar.MM_dot);
+                        double _WCursorX = GlobalVar.WD_x1 + (_iX / GlobalVar.MM_dot);
                         // World point under the cursor, A. The new window is centred at A - (old
                         // centre - A) shifted in by a factor of 1.5, i.e. centre = A - (A - C) /
                         // 1.5, with half its old width and height divided by 1.5.
-                        double _WArcY = GlobalVar.WD_y2 - (_iY / GlobalVar.MM_dot);
+                        double _WCursorY = GlobalVar.WD_y2 - (_iY / GlobalVar.MM_dot);
 
                         //拡大前の中心座標
-                        double _WPoint1 = (GlobalVar.WD_x1 + GlobalVar.WD_x2) / 2;
-                        double _WPoint2 = (GlobalVar.WD_y1 + GlobalVar.WD_y2) / 2;
+                        double _WCenterX = (GlobalVar.WD_x1 + GlobalVar.WD_x2) / 2;
+                        double _WCenterY = (GlobalVar.WD_y1 + GlobalVar.WD_y2) / 2;
 
                         //ワールド座標の大きさ
                         double _WW = GlobalVar.WD_x2 - GlobalVar.WD_x1;
@@ -315,10 +315,10 @@ namespace BradaBex
                         //倍率
                         GlobalVar.MM_dot = GlobalVar.MM_dot * 1.5D;
                         //座標の取得
-                        GlobalVar.WD_x1 = _WArcX - ((_WW / 2) / 1.5D) - ((_WArcX - _WPoint1) / 1.5D);
-                        GlobalVar.WD_y1 = _WArcY - ((_WH / 2) / 1.5D) - ((_WArcY - _WPoint2) / 1.5D);
-                        GlobalVar.WD_x2 = _WArcX + ((_WW / 2) / 1.5D) - ((_WArcX - _WPoint1) / 1.5D);
-                        GlobalVar.WD_y2 = _WArcY + ((_WH / 2) / 1.5D) - ((_WArcY - _WPoint2) / 1.5D);
+                        GlobalVar.WD_x1 = _WCursorX - ((_WW / 2) / 1.5D) - ((_WCursorX - _WCenterX) / 1.5D);
+                        GlobalVar.WD_y1 = _WCursorY - ((_WH / 2) / 1.5D) - ((_WCursorY - _WCenterY) / 1.5D);
+                        GlobalVar.WD_x2 = _WCursorX + ((_WW / 2) / 1.5D) - ((_WCursorX - _WCenterX) / 1.5D);
+                        GlobalVar.WD_y2 = _WCursorY + ((_WH / 2) / 1.5D) - ((_WCursorY - _WCenterY) / 1.5D);
 
                         // Graphicsオブジェクトを取得
                         Graphics g;
@@ -340,9 +340,9 @@ namespace BradaBex
             {
 
                 //座標調整
-                Point _p2 = panel1.PointToClient(System.Windows.Forms.Cursor.Position);
-                int _iX = _p2.X;
-                int _iY = _p2.Y;
+                Point _pMouse = panel1.PointToClient(System.Windows.Forms.Cursor.Position);
+                int _iX = _pMouse.X;
+                int _iY = _pMouse.Y;
 
 
                 //パネル外なら動作しない
@@ -351,14 +351,14 @@ namespace BradaBex
 
 
                     //縮小時の中心座標
-                    double _WArcX = GlobalVar.WD_x1 + (_iX / GlobalVar.MM_dot);
+                    double _WCursorX = GlobalVar.WD_x1 + (_iX / GlobalVar.MM_dot);
                     // Zoom out uses the inverse: the half-size and the cursor-to-centre offset are
                     // multiplied by 1.5.
-                    double _WArcY = GlobalVar.WD_y2 - (_iY / GlobalVar.MM_dot);
+                    double _WCursorY = GlobalVar.WD_y2 - (_iY / GlobalVar.MM_dot);
 
                     //縮小前の中心座標
-                    double _WPoint1 = (GlobalVar.WD_x1 + GlobalVar.WD_x2) / 2;
-                    double _WPoint2 = (GlobalVar.WD_y1 + GlobalVar.WD_y2) / 2;
+                    double _WCenterX = (GlobalVar.WD_x1 + GlobalVar.WD_x2) / 2;
+                    double _WCenterY = (GlobalVar.WD_y1 + GlobalVar.WD_y2) / 2;
 
                     //ワールド座標の大きさ
                     double _WW = GlobalVar.WD_x2 - GlobalVar.WD_x1;
@@ -371,10 +371,10 @@ namespace BradaBex
                     GlobalVar.MM_dot = GlobalVar.MM_dot / 1.5D;
                     //座標の取得
 
-                    GlobalVar.WD_x1 = _WArcX - (_WW / 2 * 1.5D) - ((_WArcX - _WPoint1) * 1.5D);
-                    GlobalVar.WD_y1 = _WArcY - (_WH / 2 * 1.5D) - ((_WArcY - _WPoint2) * 1.5D);
-                    GlobalVar.WD_x2 = _WArcX + (_WW / 2 * 1.5D) - ((_WArcX - _WPoint1) * 1.5D);
-                    GlobalVar.WD_y2 = _WArcY + (_WH / 2 * 1.5D) - ((_WArcY - _WPoint2) * 1.5D);
+                    GlobalVar.WD_x1 = _WCursorX - (_WW / 2 * 1.5D) - ((_WCursorX - _WCenterX) * 1.5D);
+                    GlobalVar.WD_y1 = _WCursorY - (_WH / 2 * 1.5D) - ((_WCursorY - _WCenterY) * 1.5D);
+                    GlobalVar.WD_x2 = _WCursorX + (_WW / 2 * 1.5D) - ((_WCursorX - _WCenterX) * 1.5D);
+                    GlobalVar.WD_y2 = _WCursorY + (_WH / 2 * 1.5D) - ((_WCursorY - _WCenterY) * 1.5D);
 
                     // Graphicsオブジェクトを取得
                     Graphics g;
@@ -400,8 +400,8 @@ namespace BradaBex
         /// </summary>
         private void setting_button_Click(object sender, EventArgs e)
         {
-            Form2 tyu = new Form2();
-            tyu.Show();
+            Form2 form2 = new Form2();
+            form2.Show();
 
         }
 
@@ -487,10 +487,10 @@ namespace BradaBex
 
             IntPtr hDC = g.GetHdc();
 
-            // GDI indices 88 and 90 are LOGPIXELSX and LOGPIXELSY, so despite their names nWidthMM
-            // and nHeightMM hold dots per inch; 8 and 10 are HORZRES and VERTRES.
-            int nWidthMM = GetDeviceCaps(hDC, 88);
-            int nHeightMM = GetDeviceCaps(hDC, 90);
+            // GDI indices 88 and 90 are LOGPIXELSX and LOGPIXELSY, dots per inch; 8 and 10 are
+            // HORZRES and VERTRES.
+            int nWidthDpi = GetDeviceCaps(hDC, 88);
+            int nHeightDpi = GetDeviceCaps(hDC, 90);
 
             //プリンタの横幅(ドット)
             int nWidthDot = GetDeviceCaps(hDC, 8);
@@ -502,10 +502,10 @@ namespace BradaBex
             e.Graphics.ReleaseHdc(hDC);
 
             //横幅(mm)=横ドット数 ÷ 横解像度(DPI) × 25.4
-            double pW = 25.4 * nWidthDot / nWidthMM;
+            double pW = 25.4 * nWidthDot / nWidthDpi;
 
             //縦幅(mm)=縦ドット数 ÷ 縦解像度(DPI) × 25.4
-            double pH = 25.4 * nHeightDot / nHeightMM;
+            double pH = 25.4 * nHeightDot / nHeightDpi;
 
             // The world window is centred on the origin and matches the printable area in mm, and
             // MM_dot becomes printer dots per mm (600 / 25.4 = 23.62), so one world unit prints as
@@ -517,7 +517,7 @@ namespace BradaBex
             GlobalVar.WD_y2 = (pH) / 2;
 
             //1mmあたりのドット数 = 解像度(DPI) ÷ 25.4
-            GlobalVar.MM_dot = ((nWidthMM) / 25.4D);
+            GlobalVar.MM_dot = ((nWidthDpi) / 25.4D);
 
             // PageUnitをピクセルにすることにより、プリンタのドットに合わせた座標に直す
 
