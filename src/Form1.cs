@@ -1,7 +1,7 @@
 /*
  * Shows the eave drawing in panel1 through a shared world window in millimetres (GlobalVar.WD_x1
  * to WD_x2, WD_y1 to WD_y2) and a pixels-per-millimetre factor (GlobalVar.MM_dot). Each handler
- * rewrites those values and then repaints with Graph.G_cls, Graph.GL_PAERFRAME and
+ * rewrites those values and then repaints with Graph.G_cls, Graph.GL_PAPERFRAME and
  * Graph.GL_ALLDATA on a new panel Graphics. DRAW.GALDRAW fits the selected paper into the panel,
  * centred on the origin; scroll bars, clicks and the wheel shift or scale that window, while Home,
  * resizing, painting and drawing refit it. The draw button builds line data through Data1 or Data2
@@ -88,7 +88,7 @@ namespace BradaBex
             Graph.G_cls(g, 0, 0, GlobalVar.Sc_x, GlobalVar.Sc_y);
 
             //パーフレーム
-            Graph.GL_PAERFRAME(g);
+            Graph.GL_PAPERFRAME(g);
 
             //データの描画
             Graph.GL_ALLDATA(g);
@@ -120,7 +120,7 @@ namespace BradaBex
 
             // 画面を再描画
             Graph.G_cls(g, 0, 0, GlobalVar.Sc_x, GlobalVar.Sc_y);
-            Graph.GL_PAERFRAME(g);
+            Graph.GL_PAPERFRAME(g);
             Graph.GL_ALLDATA(g);
 
             // リソースを解放
@@ -147,7 +147,7 @@ namespace BradaBex
 
             // 画面を再描画
             Graph.G_cls(g, 0, 0, GlobalVar.Sc_x, GlobalVar.Sc_y);
-            Graph.GL_PAERFRAME(g);
+            Graph.GL_PAPERFRAME(g);
             Graph.GL_ALLDATA(g);
 
             // リソースを解放
@@ -174,7 +174,7 @@ namespace BradaBex
             Graph.G_cls(g, 0, 0, GlobalVar.Sc_x, GlobalVar.Sc_y);
 
             //パーフレーム
-            Graph.GL_PAERFRAME(g);
+            Graph.GL_PAPERFRAME(g);
 
             //データの描画
             Graph.GL_ALLDATA(g);
@@ -223,7 +223,7 @@ namespace BradaBex
 
             // 画面を再描画
             Graph.G_cls(g, 0, 0, GlobalVar.Sc_x, GlobalVar.Sc_y);
-            Graph.GL_PAERFRAME(g);
+            Graph.GL_PAPERFRAME(g);
             Graph.GL_ALLDATA(g);
 
             // リソースを解放
@@ -256,7 +256,7 @@ namespace BradaBex
                 Graph.G_cls(g, 0, 0, GlobalVar.Sc_x, GlobalVar.Sc_y);
 
                 //パーフレーム
-                Graph.GL_PAERFRAME(g);
+                Graph.GL_PAPERFRAME(g);
 
                 //データの描画
                 Graph.GL_ALLDATA(g);
@@ -326,7 +326,7 @@ namespace BradaBex
 
                         // 画面を再描画
                         Graph.G_cls(g, 0, 0, GlobalVar.Sc_x, GlobalVar.Sc_y);
-                        Graph.GL_PAERFRAME(g);
+                        Graph.GL_PAPERFRAME(g);
                         Graph.GL_ALLDATA(g);
 
                         // リソースを解放
@@ -382,7 +382,7 @@ namespace BradaBex
 
                     // 画面を再描画
                     Graph.G_cls(g, 0, 0, GlobalVar.Sc_x, GlobalVar.Sc_y);
-                    Graph.GL_PAERFRAME(g);
+                    Graph.GL_PAPERFRAME(g);
                     Graph.GL_ALLDATA(g);
 
                     // リソースを解放
@@ -448,7 +448,7 @@ namespace BradaBex
             Graph.G_cls(g, 0, 0, GlobalVar.Sc_x, GlobalVar.Sc_y);
 
             //パーフレーム
-            Graph.GL_PAERFRAME(g);
+            Graph.GL_PAPERFRAME(g);
 
             //データの描画
             Graph.GL_ALLDATA(g);
@@ -622,7 +622,7 @@ namespace BradaBex
             Graph.G_cls(g, 0, 0, GlobalVar.Sc_x, GlobalVar.Sc_y);
 
             //パーフレーム
-            Graph.GL_PAERFRAME(g);
+            Graph.GL_PAPERFRAME(g);
 
             //データの描画
             Graph.GL_ALLDATA(g);
@@ -690,7 +690,7 @@ namespace BradaBex
             Graph.G_cls(g, 0, 0, GlobalVar.Sc_x, GlobalVar.Sc_y);
 
             //パーフレーム
-            Graph.GL_PAERFRAME(g);
+            Graph.GL_PAPERFRAME(g);
 
             //データの描画
             Graph.GL_ALLDATA(g);

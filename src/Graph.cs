@@ -16,7 +16,7 @@ namespace BradaBex
         }
 
         //用紙の枠
-        public static void GL_PAERFRAME(Graphics g)
+        public static void GL_PAPERFRAME(Graphics g)
         {
             g.DrawRectangle(Pens.Gray, Dot_x(-GlobalVar.PA_x / 2), Dot_y(GlobalVar.PA_y / 2),
                 (float)(GlobalVar.PA_x * GlobalVar.MM_dot), (float)(GlobalVar.PA_y * GlobalVar.MM_dot));
