@@ -400,8 +400,7 @@ namespace BradaBex
         /// </summary>
         private void setting_button_Click(object sender, EventArgs e)
         {
-            Form2 form2 = new Form2();
-            form2.Show();
+            new Form2().Show();
 
         }
 
